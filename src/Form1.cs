@@ -655,7 +655,7 @@ namespace Screen_Capture
         private void ConvInit(){
             // Images and pages go into an html subfolder of the save directory, which is created
             // if missing.
-            htmldir = textBoxFilePath.Text + "\\html\\";
+            htmldir = System.IO.Path.Combine(textBoxFilePath.Text, "html") + System.IO.Path.DirectorySeparatorChar;
             if (!System.IO.Directory.Exists(htmldir))
             {
                 System.IO.Directory.CreateDirectory(htmldir);
@@ -829,7 +829,7 @@ namespace Screen_Capture
 
         private void buttonEndCap_Click(object sender, EventArgs e)
         {
-            htmldir = textBoxFilePath.Text + "\\html\\";
+            htmldir = System.IO.Path.Combine(textBoxFilePath.Text, "html") + System.IO.Path.DirectorySeparatorChar;
             //閉じタグを足して終了
             System.IO.StreamWriter sw = new System.IO.StreamWriter(htmldir + htmlfilename,
             
@@ -1039,7 +1039,7 @@ namespace Screen_Capture
         {
             ftpHostUpPath = textBoxFtpHostUpPath.Text;
             // Recomputed here because an upload can start before any capture has set htmldir.
-            htmldir = textBoxFilePath.Text + "\\html\\";
+            htmldir = System.IO.Path.Combine(textBoxFilePath.Text, "html") + System.IO.Path.DirectorySeparatorChar;
             //アップロード実行        
             backgroundWorker1.RunWorkerAsync(); //バックグラウンド処理開始
             bakform = new BackWorkingForm();
