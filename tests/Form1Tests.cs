@@ -257,7 +257,7 @@ public class Form1Tests
     {
         Form1 form = Start();
         Capture(form, "スクリーン全体");
-        Click(form, "buttonEndCap");
+        Click(form, "buttonEndCap"); // throws when Notepad is not found
         string output = Read(form, "output.html").TrimEnd();
         Assert.EndsWith("</body>" + Environment.NewLine + "</html>", output);
         form.Close();

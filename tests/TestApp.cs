@@ -33,7 +33,6 @@ static class TestApp
     }
 
     public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-    public static void Set(object o, string name, object value) => o.GetType().GetField(name, Any).SetValue(o, value);
     public static object Call(object o, Type type, string method, params object[] args) => type.GetMethod(method, Any).Invoke(o, args);
     public static void Click(object form, string button) => Get<Button>(form, button).PerformClick();
 
