@@ -212,15 +212,19 @@ public class Form1Tests
     public void SaveSettings_NextStartReadsThemBack_PasswordEncrypted()
     {
         Form1 form = Start();
-        string folder = Get<TextBox>(form, "textBoxFilePath").Text;
-        Get<TextBox>(form, "textBoxHtmlPath").Text = "http://img.example/";
-        Get<TextBox>(form, "textBoxImgName").Text = "shot";
-        Get<TextBox>(form, "textBoxImgWidth").Text = "320";
-        Get<TextBox>(form, "textBoxFtpUser").Text = "alice";
-        Get<TextBox>(form, "textBoxFtpPass").Text = "s3cret";
-        Get<TextBox>(form, "textBoxFtpHostUpPath").Text = "ftp://localhost/up/";
-        Get<TextBox>(form, "textBoxCurImgW").Text = "64";
-        Get<TextBox>(form, "textBoxCurImgH").Text = "48";
+        var boxes = new System.Collections.Generic.Dictionary<string, string>
+        {
+            ["textBoxFilePath"] = Get<TextBox>(form, "textBoxFilePath").Text,
+            ["textBoxHtmlPath"] = "http://img.example/",
+            ["textBoxImgName"] = "shot",
+            ["textBoxImgWidth"] = "320",
+            ["textBoxFtpUser"] = "alice",
+            ["textBoxFtpPass"] = "s3cret",
+            ["textBoxFtpHostUpPath"] = "ftp://localhost/up/",
+            ["textBoxCurImgW"] = "64",
+            ["textBoxCurImgH"] = "48",
+        };
+        foreach (var box in boxes) Get<TextBox>(form, box.Key).Text = box.Value;
         Get<CheckBox>(form, "checkBoxCapCur").Checked = false;
         Cursor.Position = new Point(10, 20);
         Capture(form, "カーソルから指定した範囲");
@@ -233,15 +237,7 @@ public class Form1Tests
 
         form = Start(keepConfig: true);
         Assert.Equal("xmlのファイルを読み込みました", Get<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
-        Assert.Equal(folder, Get<TextBox>(form, "textBoxFilePath").Text);
-        Assert.Equal("http://img.example/", Get<TextBox>(form, "textBoxHtmlPath").Text);
-        Assert.Equal("shot", Get<TextBox>(form, "textBoxImgName").Text);
-        Assert.Equal("320", Get<TextBox>(form, "textBoxImgWidth").Text);
-        Assert.Equal("alice", Get<TextBox>(form, "textBoxFtpUser").Text);
-        Assert.Equal("s3cret", Get<TextBox>(form, "textBoxFtpPass").Text);
-        Assert.Equal("ftp://localhost/up/", Get<TextBox>(form, "textBoxFtpHostUpPath").Text);
-        Assert.Equal("64", Get<TextBox>(form, "textBoxCurImgW").Text);
-        Assert.Equal("48", Get<TextBox>(form, "textBoxCurImgH").Text);
+        foreach (var box in boxes) Assert.Equal(box.Value, Get<TextBox>(form, box.Key).Text);
         Assert.False(Get<CheckBox>(form, "checkBoxCapCur").Checked);
 
         Get<TextBox>(form, "textBoxCapCount").Text = "1";
