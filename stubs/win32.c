@@ -67,13 +67,38 @@ static void *listen_hotkeys(void *unused)
     return NULL;
 }
 
-/* Virtual-key codes F1-F24, 0-9 and A-Z; 0 for the others. */
+/* Virtual-key codes with an X keysym; 0 for the others. */
 static KeySym vk_to_keysym(int vk)
 {
+    static const struct { int vk; KeySym sym; } keys[] = {
+        { 0x08, XK_BackSpace }, { 0x09, XK_Tab }, { 0x0C, XK_Clear }, { 0x0D, XK_Return },
+        { 0x13, XK_Pause }, { 0x14, XK_Caps_Lock }, { 0x1B, XK_Escape }, { 0x20, XK_space },
+        { 0x21, XK_Prior }, { 0x22, XK_Next }, { 0x23, XK_End }, { 0x24, XK_Home },
+        { 0x25, XK_Left }, { 0x26, XK_Up }, { 0x27, XK_Right }, { 0x28, XK_Down },
+        { 0x29, XK_Select }, { 0x2B, XK_Execute }, { 0x2C, XK_Print }, { 0x2D, XK_Insert },
+        { 0x2E, XK_Delete }, { 0x2F, XK_Help }, { 0x5B, XK_Super_L }, { 0x5C, XK_Super_R },
+        { 0x5D, XK_Menu }, { 0x6A, XK_KP_Multiply }, { 0x6B, XK_KP_Add }, { 0x6C, XK_KP_Separator },
+        { 0x6D, XK_KP_Subtract }, { 0x6E, XK_KP_Decimal }, { 0x6F, XK_KP_Divide },
+        { 0x90, XK_Num_Lock }, { 0x91, XK_Scroll_Lock },
+        { 0xBA, XK_semicolon }, { 0xBB, XK_equal }, { 0xBC, XK_comma }, { 0xBD, XK_minus },
+        { 0xBE, XK_period }, { 0xBF, XK_slash }, { 0xC0, XK_grave }, { 0xDB, XK_bracketleft },
+        { 0xDC, XK_backslash }, { 0xDD, XK_bracketright }, { 0xDE, XK_apostrophe },
+    };
     if (vk >= 0x70 && vk <= 0x87) return XK_F1 + (vk - 0x70);
     if (vk >= 0x30 && vk <= 0x39) return XK_0 + (vk - 0x30);
     if (vk >= 0x41 && vk <= 0x5A) return XK_a + (vk - 0x41);
+    if (vk >= 0x60 && vk <= 0x69) return XK_KP_0 + (vk - 0x60);
+    for (size_t i = 0; i < sizeof keys / sizeof keys[0]; i++)
+        if (keys[i].vk == vk) return keys[i].sym;
     return 0;
+}
+
+/* Ungrabs the key of hotkeys[i] and takes it from the table; the lock is held. */
+static void drop_hotkey(int i)
+{
+    XUngrabKey(hotkey_dpy, hotkeys[i].code, AnyModifier, DefaultRootWindow(hotkey_dpy));
+    XSync(hotkey_dpy, False);
+    hotkeys[i] = hotkeys[--hotkey_count];
 }
 
 int RegisterHotKey(void *hwnd, int id, unsigned int mod, unsigned int vk)
@@ -87,8 +112,18 @@ int RegisterHotKey(void *hwnd, int id, unsigned int mod, unsigned int vk)
     unsigned int mods = (mod & 1 ? Mod1Mask : 0) | (mod & 2 ? ControlMask : 0) | (mod & 4 ? ShiftMask : 0);
 
     pthread_mutex_lock(&lock);
-    x_error = 0;
     XErrorHandler old_handler = XSetErrorHandler(on_x_error);
+    /* like user32, a destroyed window's keys are freed, and a key and modifiers that an id holds are refused */
+    for (int i = 0; i < hotkey_count; i++) {
+        XWindowAttributes attr;
+        if (!XGetWindowAttributes(hotkey_dpy, hotkeys[i].hwnd, &attr)) drop_hotkey(i--);
+        else if (hotkeys[i].code == code && hotkeys[i].mods == mods) {
+            XSetErrorHandler(old_handler);
+            pthread_mutex_unlock(&lock);
+            return 0;
+        }
+    }
+    x_error = 0;
     Window root = DefaultRootWindow(hotkey_dpy);
     /* the same key with Caps Lock and Num Lock on */
     unsigned int locks[] = { 0, LockMask, Mod2Mask, LockMask | Mod2Mask };
@@ -116,9 +151,7 @@ int UnregisterHotKey(void *hwnd, int id)
     pthread_mutex_lock(&lock);
     for (int i = 0; i < hotkey_count; i++) {
         if (hotkeys[i].hwnd != (Window)hwnd || hotkeys[i].id != id) continue;
-        XUngrabKey(hotkey_dpy, hotkeys[i].code, AnyModifier, DefaultRootWindow(hotkey_dpy));
-        XSync(hotkey_dpy, False);
-        hotkeys[i] = hotkeys[--hotkey_count];
+        drop_hotkey(i);
         found = 1;
         break;
     }
@@ -138,15 +171,18 @@ void *GetDC(void *hwnd) { return GetWindowDC(hwnd); }
 
 int ReleaseDC(void *hwnd, void *hdc) { return hdc && GdipDeleteGraphics(hdc) == 0; }
 
-/* The focused window's top-level window; the root when nothing has the focus. */
+/* The focused window's top-level window; with PointerRoot (no window manager) the
+   top-level window under the pointer; the root when there is none. */
 void *GetForegroundWindow(void)
 {
     Window focus, root, parent, *children;
-    unsigned int n;
-    int revert;
+    unsigned int n, mask;
+    int revert, x, y;
     if (!open_display(&dc_dpy)) return NULL;
     root = DefaultRootWindow(dc_dpy);
     XGetInputFocus(dc_dpy, &focus, &revert);
+    if (focus == PointerRoot && XQueryPointer(dc_dpy, root, &parent, &focus, &x, &y, &x, &y, &mask) && focus)
+        return (void *)focus;
     if (focus == None || focus == PointerRoot) return (void *)root;
     while (focus != root && XQueryTree(dc_dpy, focus, &root, &parent, &children, &n)) {
         if (children) XFree(children);

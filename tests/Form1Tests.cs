@@ -156,7 +156,7 @@ public class Form1Tests
     }
 
     [Fact]
-    public void HotkeyConfig_OkRegistersTheNewKey_CancelChangesNothing()
+    public void HotkeyConfig_OkRegistersTheNewKey_CancelChangesNothing_ATakenKeyFails()
     {
         Form1 form = Start();
         OnDialog("HotkeyConfigForm", dialog =>
@@ -179,6 +179,16 @@ public class Form1Tests
         });
         Click(form, "button2");
         Assert.StartsWith("\"F5\"で選択されたモード", Get<Label>(form, "label1").Text);
+
+        // the same key in two boxes: the second registration fails
+        OnDialog("HotkeyConfigForm", dialog =>
+        {
+            Call(Get<TextBox>(dialog, "textBoxHotkey4"), typeof(Control), "OnKeyDown", new KeyEventArgs(Keys.F5));
+            Click(dialog, "buttonOK");
+        });
+        Func<string> message = OnMessageBox();
+        Click(form, "button2");
+        Assert.Equal("ホットキーの登録に失敗しました4 : F5", message());
         form.Close();
     }
 
