@@ -28,6 +28,8 @@ static Display *dc_dpy;     /* for DCs and window queries */
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static struct { Window hwnd; int id; KeyCode code; unsigned int mods; } hotkeys[MAX_HOTKEYS];
 static int hotkey_count;
+/* each key is grabbed also with Caps Lock and Num Lock on */
+static const unsigned int locks[] = { 0, LockMask, Mod2Mask, LockMask | Mod2Mask };
 static int x_error;
 
 static int on_x_error(Display *dpy, XErrorEvent *e) { x_error = e->error_code; return 0; }
@@ -96,7 +98,8 @@ static KeySym vk_to_keysym(int vk)
 /* Ungrabs the key of hotkeys[i] and takes it from the table; the lock is held. */
 static void drop_hotkey(int i)
 {
-    XUngrabKey(hotkey_dpy, hotkeys[i].code, AnyModifier, DefaultRootWindow(hotkey_dpy));
+    for (int j = 0; j < 4; j++)
+        XUngrabKey(hotkey_dpy, hotkeys[i].code, hotkeys[i].mods | locks[j], DefaultRootWindow(hotkey_dpy));
     XSync(hotkey_dpy, False);
     hotkeys[i] = hotkeys[--hotkey_count];
 }
@@ -125,8 +128,6 @@ int RegisterHotKey(void *hwnd, int id, unsigned int mod, unsigned int vk)
     }
     x_error = 0;
     Window root = DefaultRootWindow(hotkey_dpy);
-    /* the same key with Caps Lock and Num Lock on */
-    unsigned int locks[] = { 0, LockMask, Mod2Mask, LockMask | Mod2Mask };
     for (int i = 0; i < 4; i++)
         XGrabKey(hotkey_dpy, code, mods | locks[i], root, False, GrabModeAsync, GrabModeAsync);
     XSync(hotkey_dpy, False);
@@ -181,7 +182,7 @@ void *GetForegroundWindow(void)
     if (!open_display(&dc_dpy)) return NULL;
     root = DefaultRootWindow(dc_dpy);
     XGetInputFocus(dc_dpy, &focus, &revert);
-    if (focus == PointerRoot && XQueryPointer(dc_dpy, root, &parent, &focus, &x, &y, &x, &y, &mask) && focus)
+    if (focus == PointerRoot && XQueryPointer(dc_dpy, root, &root, &focus, &x, &y, &x, &y, &mask) && focus)
         return (void *)focus;
     if (focus == None || focus == PointerRoot) return (void *)root;
     while (focus != root && XQueryTree(dc_dpy, focus, &root, &parent, &children, &n)) {
