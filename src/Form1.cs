@@ -241,6 +241,8 @@ namespace Screen_Capture
                     bmp.Save(htmldir + System.IO.Path.GetFileNameWithoutExtension(fname) + "-thumb" + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                     break;
             }
+            g.Dispose();
+            bmp.Dispose();
         }
 
         private void createHtmlFile()
@@ -353,7 +355,9 @@ namespace Screen_Capture
         private void DrawCur(Bitmap bmp) {
             // pictureBox1.Image is the same bitmap object that was passed in, so drawing here also
             // puts the cursor into the image that ScreenCapture saves.
+            Image shown = pictureBox1.Image;
             pictureBox1.Image = bmp;
+            if (shown != null) shown.Dispose();
             Graphics g = Graphics.FromImage(pictureBox1.Image);
 
             System.Drawing.Rectangle cur = new Rectangle(0,0,0,0); //カーソルの表示位置
@@ -370,15 +374,16 @@ namespace Screen_Capture
                     cur.X = cur.X - activewinrc.X;
                     cur.Y = cur.Y - activewinrc.Y;
                 }
-                else return;
+                else { g.Dispose(); return; }
             }
-            else if (comboBox1.SelectedItem.ToString() == "前回と同じ範囲") {
-                if (cur_x < cur.X && cur_y < cur.Y) {
+            else {
+                // The other modes subtract the origin of the range ScreenCapture has just saved.
+                if (bak_rc_x <= cur.X && bak_rc_y <= cur.Y) {
                     //少し補正する        
-                    cur.X = cur.X - cur_x;
-                    cur.Y = cur.Y - cur_y;
+                    cur.X = cur.X - bak_rc_x;
+                    cur.Y = cur.Y - bak_rc_y;
                 }
-                else return;
+                else { g.Dispose(); return; }
             }
 
             //カーソルのヘッダ位置補
@@ -386,6 +391,7 @@ namespace Screen_Capture
             cur.X -= 10;
             cur.Y -= 10;
             System.Windows.Forms.Cursors.Arrow.Draw(g, cur);
+            g.Dispose();
             bmp = (Bitmap)pictureBox1.Image;
         }
 
@@ -424,6 +430,8 @@ namespace Screen_Capture
                         cur_x = System.Convert.ToInt32(Cursor.Position.X);
                         cur_y = System.Convert.ToInt32(Cursor.Position.Y);
                         cur_capture_count++;
+                        // Nothing is captured yet, so the saved range stays the last capture's.
+                        bumpScreenBounds = new Rectangle(bak_rc_x, bak_rc_y, bak_rc_w, bak_rc_h);
                         sound_open("se0.wav");
                         sound_play();
                         break;
@@ -502,7 +510,16 @@ namespace Screen_Capture
                 }
                 // Replaces the bitmap copied above with the window's own image. This call also
                 // sets activewinrc, so it must run before DrawCur, which uses that origin.
-                if (capwin_flag){bumpScreenshot = CaptureActiveWindow();}
+                if (capwin_flag)
+                {
+                    bumpScreenshot.Dispose();
+                    bumpScreenshot = CaptureActiveWindow();
+                    // The window's range is saved, so a later same-range capture takes it.
+                    bak_rc_x = activewinrc.X;
+                    bak_rc_y = activewinrc.Y;
+                    bak_rc_w = activewinrc.Width;
+                    bak_rc_h = activewinrc.Height;
+                }
                 if(checkBoxCapCur.Checked)DrawCur(bumpScreenshot);
 
 
@@ -545,6 +562,8 @@ namespace Screen_Capture
                         bumpScreenshot.Save(filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
                         break;
                 }
+                // A bitmap that DrawCur put in pictureBox1 stays until the next one replaces it.
+                if (bumpScreenshot != pictureBox1.Image) bumpScreenshot.Dispose();
 
                 toolStripStatusLabel1.Text = "保存完了 - " + cap_count + "枚キャプチャしました";
             }
@@ -623,7 +642,9 @@ namespace Screen_Capture
             base.WndProc(ref m);
 
             //メッセージがホットキーかどうか判定
-            if (m.Msg == WM_HOTKEY)
+            // While dropped files are being converted, a capture would change the fields the
+            // worker uses, so the hotkeys do nothing then.
+            if (m.Msg == WM_HOTKEY && !backgroundWorker2.IsBusy)
             {
                 //IDが HOTKEY_ID のときだけ実行
                 if ((int)m.WParam == HOTKEY_ID)
@@ -728,11 +749,13 @@ namespace Screen_Capture
                     img_h = bumpScreenshot.Height;
 
 
+                    // These read the text boxes and may show a message box, so they run on the UI
+                    // thread.
                     //htmlファイル生成
-                    createHtmlFile();
+                    this.Invoke((MethodInvoker)createHtmlFile);
 
                     //htmlファイル生成2
-                    createHtmlFile2();
+                    this.Invoke((MethodInvoker)createHtmlFile2);
                     page_no++;
 
                     switch (ImgFileFormat)
@@ -744,6 +767,7 @@ namespace Screen_Capture
                             bumpScreenshot.Save(filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
                             break;
                     }
+                    bumpScreenshot.Dispose();
                 }
 
                 // Cancellation is checked only between files, so the current file is finished
@@ -782,6 +806,12 @@ namespace Screen_Capture
             if (e.Cancelled == true)
             {
                 toolStripStatusLabel1.Text = "キャンセルされました";
+            }
+
+            if (e.Error != null)
+            {
+                toolStripStatusLabel1.Text = "変換を中断しました";
+                MessageBox.Show("画像変換の処理で例外発生です\r\n" + e.Error.Message, "エラー");
             }
 
             //フォームを閉じる
@@ -935,10 +965,16 @@ namespace Screen_Capture
 		        new System.Xml.Serialization.XmlSerializer(typeof(XmlData));
 	        //読み込むファイルを開く
 	        System.IO.FileStream fs = new System.IO.FileStream(xmlFileName, System.IO.FileMode.Open);
-	        //XMLファイルから読み込み、逆シリアル化する
-	        xmldat = (XmlData)serializer.Deserialize(fs);
-	        //ファイルを閉じる
-	        fs.Close();
+	        try
+	        {
+	            //XMLファイルから読み込み、逆シリアル化する
+	            xmldat = (XmlData)serializer.Deserialize(fs);
+	        }
+	        finally
+	        {
+	            //ファイルを閉じる
+	            fs.Close();
+	        }
 
             toolStripStatusLabel1.Text = "xmlのファイルを読み込みました";
 
@@ -1132,6 +1168,12 @@ namespace Screen_Capture
             if (e.Cancelled == true)
             {
                 toolStripStatusLabel1.Text = "キャンセルされました";
+            }
+
+            if (e.Error != null)
+            {
+                toolStripStatusLabel1.Text = "アップロードを中断しました";
+                MessageBox.Show("アップロードの処理で例外発生です\r\n" + e.Error.Message, "エラー");
             }
 
             //フォームを閉じる

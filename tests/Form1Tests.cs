@@ -23,6 +23,9 @@ public class Form1Tests
         using (Bitmap image = new Bitmap(Path.Combine(HtmlDir(form), file))) return image.Size;
     }
 
+    // Whether the arrow, bright on the black root window, is drawn within 15 pixels of (x, y).
+    static bool CursorNear(Bitmap image, int x, int y) => Enumerable.Range(x - 15, 30).Any(i => Enumerable.Range(y - 15, 30).Any(j => image.GetPixel(i, j).R > 128));
+
     static void Drop(Form1 form, params string[] files)
     {
         DataObject data = new DataObject(DataFormats.FileDrop, files);
@@ -52,8 +55,7 @@ public class Form1Tests
             Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
             Point inside = form.PointToScreen(new Point(100, 100));
             Assert.NotEqual(Color.Black.ToArgb(), image.GetPixel(inside.X, inside.Y).ToArgb()); // the window itself
-            bool cursor = Enumerable.Range(985, 30).Any(x => Enumerable.Range(785, 30).Any(y => image.GetPixel(x, y).R > 128));
-            Assert.True(cursor);
+            Assert.True(CursorNear(image, 1000, 800));
         }
         Assert.Equal(new Size(500, 400), ImageSize(form, "test_0-thumb.png"));
 
@@ -93,21 +95,29 @@ public class Form1Tests
         Assert.Equal(new Size(120, 80), ImageSize(form, "test_1.png"));
         Assert.False(File.Exists(Path.Combine(HtmlDir(form), "test_1-thumb.png")));
 
-        Cursor.Position = new Point(300, 200);
+        Cursor.Position = new Point(1100, 900);
         Capture(form, "カーソルで2点を指定(特殊)");
         Assert.False(File.Exists(Path.Combine(HtmlDir(form), "test_2.png")));
-        Cursor.Position = new Point(100, 50);
+        Cursor.Position = new Point(900, 750);
         Capture(form, "カーソルで2点を指定(特殊)");
         Assert.Equal(new Size(200, 150), ImageSize(form, "test_2.png"));
 
+        Cursor.Position = new Point(1000, 800); // (100,50) in the range
         Capture(form, "前回と同じ範囲");
-        Assert.Equal(new Size(200, 150), ImageSize(form, "test_3.png"));
+        using (Bitmap image = new Bitmap(Path.Combine(HtmlDir(form), "test_3.png")))
+        {
+            Assert.Equal(new Size(200, 150), image.Size);
+            Assert.True(CursorNear(image, 100, 50));
+        }
 
+        // A first corner alone leaves the saved range as it was.
         Capture(form, "カーソルで2点を指定(特殊)");
+        Capture(form, "前回と同じ範囲");
+        Assert.Equal(new Size(200, 150), ImageSize(form, "test_4.png"));
         Func<string> message = OnMessageBox();
         Capture(form, "カーソルで2点を指定(特殊)");
         Assert.Equal("キャプチャする領域がありません。マウスカーソルを適切に動かしてください。", message());
-        Assert.False(File.Exists(Path.Combine(HtmlDir(form), "test_4.png")));
+        Assert.False(File.Exists(Path.Combine(HtmlDir(form), "test_5.png")));
         form.Close();
     }
 
@@ -141,7 +151,7 @@ public class Form1Tests
     }
 
     [Fact]
-    public void Capture_ActiveWindow_HasTheFocusedWindowsSize()
+    public void Capture_ActiveWindow_HasTheFocusedWindowsSize_SameRangeTakesItAgain()
     {
         Form1 form = Start();
         Form focused = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = new Point(700, 100), Size = new Size(300, 200) };
@@ -151,6 +161,8 @@ public class Form1Tests
 
         Capture(form, "アクティブなウインドウ");
         Assert.Equal(focused.Size, ImageSize(form, "test_0.png"));
+        Capture(form, "前回と同じ範囲");
+        Assert.Equal(focused.Size, ImageSize(form, "test_1.png"));
         focused.Close();
         form.Close();
     }
