@@ -153,7 +153,7 @@ namespace Screen_Capture
         private string ftppass = "mypassword";
         private string ftpHostUpPath = "ftp://ftp.upload-host.example/public_html/";
 
-        string temp_str = "";
+        string nowFileName = "";
         int nowNo = 1;
         int allNo = 2;
 
@@ -250,11 +250,11 @@ namespace Screen_Capture
 
             //htmlファイル名とimgファイル名を分割
             htmlfilePath = textBoxHtmlPath.Text;
-            string afilePath = System.IO.Path.GetFileName(filePath);
+            string imgFileName = System.IO.Path.GetFileName(filePath);
             // This name must match the one createMiniImage saves: the base name plus "-thumb" and
             // the extension. For example, test_0.png gives test_0-thumb.png.
-            string bfilePath = htmldir+ System.IO.Path.GetFileNameWithoutExtension(filePath) + "-thumb" +"."+ ImgFileFormat;
-            bfilePath = System.IO.Path.GetFileName(bfilePath);
+            string thumbFileName = htmldir+ System.IO.Path.GetFileNameWithoutExtension(filePath) + "-thumb" +"."+ ImgFileFormat;
+            thumbFileName = System.IO.Path.GetFileName(thumbFileName);
 
 
             // Opened for appending in Shift_JIS, so the header and closing tags come from separate
@@ -275,12 +275,12 @@ namespace Screen_Capture
             if (create_thumb_flag)
             {
                 //サムネイル
-                sw.Write("<a href=\"" + htmlfilePath + afilePath + "\">");
-                sw.WriteLine("<img alt=\"" + afilePath + "\" src=\"" + htmlfilePath + bfilePath + "\" width=\"" + thumb_w + "\" height=\"" + thumb_h + "\" border=\"0\" /></a>\r\n\r\n");
+                sw.Write("<a href=\"" + htmlfilePath + imgFileName + "\">");
+                sw.WriteLine("<img alt=\"" + imgFileName + "\" src=\"" + htmlfilePath + thumbFileName + "\" width=\"" + thumb_w + "\" height=\"" + thumb_h + "\" border=\"0\" /></a>\r\n\r\n");
             }
             else
             {
-                sw.WriteLine("<img alt=\"" + afilePath + "\" src=\"" + htmlfilePath + afilePath + "\" width=\"" + img_w + "\" height=\"" + img_h + "\" border=\"0\" />\r\n\r\n");
+                sw.WriteLine("<img alt=\"" + imgFileName + "\" src=\"" + htmlfilePath + imgFileName + "\" width=\"" + img_w + "\" height=\"" + img_h + "\" border=\"0\" />\r\n\r\n");
             }
             sw.Close();
         }
@@ -289,12 +289,12 @@ namespace Screen_Capture
         private void createHtmlFile2()
         {
             //htmlファイル名とimgファイル名を分割
-            string afilePath = System.IO.Path.GetFileName(filePath);
-            string bfilePath = htmldir + System.IO.Path.GetFileNameWithoutExtension(filePath) + "-thumb" +"."+ ImgFileFormat;
-            bfilePath = System.IO.Path.GetFileName(bfilePath);
+            string imgFileName = System.IO.Path.GetFileName(filePath);
+            string thumbFileName = htmldir + System.IO.Path.GetFileNameWithoutExtension(filePath) + "-thumb" +"."+ ImgFileFormat;
+            thumbFileName = System.IO.Path.GetFileName(thumbFileName);
 
             //stylesheetファイルをコピー
-            string cssstr = System.IO.Path.GetFileNameWithoutExtension(afilePath);
+            string cssstr = System.IO.Path.GetFileNameWithoutExtension(imgFileName);
 
             try
             {
@@ -322,18 +322,18 @@ namespace Screen_Capture
             {
                 if (UseLightbox)
                 {
-                    ch.addEntry = "<a href=\"" + afilePath + "\" rel=\"lightbox\">";
+                    ch.addEntry = "<a href=\"" + imgFileName + "\" rel=\"lightbox\">";
                 }
                 else
                 {
-                    ch.addEntry = "<a href=\"" + afilePath + "\">";
+                    ch.addEntry = "<a href=\"" + imgFileName + "\">";
                 }
                 object addentry = ch.addEntry;
-                ch.addEntry = addentry + "<img alt=\"" + afilePath + "\" src=\"" + bfilePath + "\" width=\"" + thumb_w + "\" height=\"" + thumb_h + "\" border=\"0\" /></a><br />";
+                ch.addEntry = addentry + "<img alt=\"" + imgFileName + "\" src=\"" + thumbFileName + "\" width=\"" + thumb_w + "\" height=\"" + thumb_h + "\" border=\"0\" /></a><br />";
             }
             else
             {
-                ch.addEntry = "<img alt=\"" + afilePath + "\" src=\"" + afilePath + "\" width=\"" + img_w + "\" height=\"" + img_h + "\" border=\"0\" /><br />";
+                ch.addEntry = "<img alt=\"" + imgFileName + "\" src=\"" + imgFileName + "\" width=\"" + img_w + "\" height=\"" + img_h + "\" border=\"0\" /><br />";
             }
             ch.HeadTitle = HeadTitle;
             ch.MainTitle = MainTitle;
@@ -401,7 +401,7 @@ namespace Screen_Capture
             bool capwin_flag = false;
             bool capcur_flag = false;
             // This is the default bounds; the modes below overwrite all or part of it.
-            Rectangle bumpScreenBounds = Screen.PrimaryScreen.WorkingArea; //すでにドラムに設定されているキャプチャエリア
+            Rectangle captureBounds = Screen.PrimaryScreen.WorkingArea; //キャプチャエリア
 
             ConvInit();
 
@@ -409,19 +409,19 @@ namespace Screen_Capture
             switch (comboBox1.SelectedItem.ToString())
             {
                 case "スクリーン全体":
-                    bumpScreenBounds = Screen.PrimaryScreen.Bounds;
+                    captureBounds = Screen.PrimaryScreen.Bounds;
                     break;
                 case "タスクバーを除く全体":
-                    bumpScreenBounds = Screen.PrimaryScreen.WorkingArea;
+                    captureBounds = Screen.PrimaryScreen.WorkingArea;
                     break;
                 case "アクティブなウインドウ":
                     capwin_flag = true;
                     break;
                 case "前回と同じ範囲":
-                    bumpScreenBounds.X=bak_rc_x;
-                    bumpScreenBounds.Y=bak_rc_y;
-                    bumpScreenBounds.Width = bak_rc_w;
-                    bumpScreenBounds.Height = bak_rc_h;
+                    captureBounds.X=bak_rc_x;
+                    captureBounds.Y=bak_rc_y;
+                    captureBounds.Width = bak_rc_w;
+                    captureBounds.Height = bak_rc_h;
                     break;
                 case "カーソルで2点を指定(特殊)":
                     capcur_flag = true;
@@ -431,7 +431,7 @@ namespace Screen_Capture
                         cur_y = System.Convert.ToInt32(Cursor.Position.Y);
                         cur_capture_count++;
                         // Nothing is captured yet, so the saved range stays the last capture's.
-                        bumpScreenBounds = new Rectangle(bak_rc_x, bak_rc_y, bak_rc_w, bak_rc_h);
+                        captureBounds = new Rectangle(bak_rc_x, bak_rc_y, bak_rc_w, bak_rc_h);
                         sound_open("se0.wav");
                         sound_play();
                         break;
@@ -453,10 +453,10 @@ namespace Screen_Capture
                             // Normalises the two corners so the smaller coordinates become the
                             // origin. For example, (300,200) then (100,50) gives X=100, Y=50,
                             // W=200, H=150.
-                            if (cur_x2 > cur_x) { bumpScreenBounds.X = cur_x; } else { bumpScreenBounds.X = cur_x2; }
-                            if (cur_y2 > cur_y) { bumpScreenBounds.Y = cur_y; } else { bumpScreenBounds.Y = cur_y2; }
-                            bumpScreenBounds.Width = Math.Abs(cur_x2 - cur_x);
-                            bumpScreenBounds.Height = Math.Abs(cur_y2 - cur_y);
+                            if (cur_x2 > cur_x) { captureBounds.X = cur_x; } else { captureBounds.X = cur_x2; }
+                            if (cur_y2 > cur_y) { captureBounds.Y = cur_y; } else { captureBounds.Y = cur_y2; }
+                            captureBounds.Width = Math.Abs(cur_x2 - cur_x);
+                            captureBounds.Height = Math.Abs(cur_y2 - cur_y);
 
                             cur_capture_count = 0;
                             break;
@@ -467,17 +467,17 @@ namespace Screen_Capture
                 default:
                     Point p = Cursor.Position;
 
-                    bumpScreenBounds.X = System.Convert.ToInt32(p.X);
-                    bumpScreenBounds.Y = System.Convert.ToInt32(Cursor.Position.Y);
-                    bumpScreenBounds.Width = System.Convert.ToInt32(textBoxCurImgW.Text);
-                    bumpScreenBounds.Height = System.Convert.ToInt32(textBoxCurImgH.Text);
+                    captureBounds.X = System.Convert.ToInt32(p.X);
+                    captureBounds.Y = System.Convert.ToInt32(Cursor.Position.Y);
+                    captureBounds.Width = System.Convert.ToInt32(textBoxCurImgW.Text);
+                    captureBounds.Height = System.Convert.ToInt32(textBoxCurImgH.Text);
                     break;
             }
             //エリアを保存
-            bak_rc_x = bumpScreenBounds.X;
-            bak_rc_y = bumpScreenBounds.Y;
-            bak_rc_w = bumpScreenBounds.Width;
-            bak_rc_h = bumpScreenBounds.Height;
+            bak_rc_x = captureBounds.X;
+            bak_rc_y = captureBounds.Y;
+            bak_rc_w = captureBounds.Width;
+            bak_rc_h = captureBounds.Height;
 
             // In two-point mode the first press only records a corner. cur_capture_count is 1
             // here, so nothing is captured until the second press.
@@ -495,37 +495,37 @@ namespace Screen_Capture
                 cap_count++;
                 textBoxCapCount.Text = cap_count.ToString();
                 // A width or height of zero or less makes the Bitmap constructor throw.
-                Bitmap bumpScreenshot = new Bitmap(bumpScreenBounds.Width, bumpScreenBounds.Height,
+                Bitmap screenshot = new Bitmap(captureBounds.Width, captureBounds.Height,
                     System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-                Graphics bumpGraphics = Graphics.FromImage(bumpScreenshot);
+                Graphics screenGraphics = Graphics.FromImage(screenshot);
                 try
                 {
-                    bumpGraphics.CopyFromScreen(bumpScreenBounds.X, bumpScreenBounds.Y,
-                        0, 0, bumpScreenBounds.Size, CopyPixelOperation.SourceCopy);
+                    screenGraphics.CopyFromScreen(captureBounds.X, captureBounds.Y,
+                        0, 0, captureBounds.Size, CopyPixelOperation.SourceCopy);
                 }
                 finally
                 {
-                    if (bumpGraphics != null)
-                        ((IDisposable)bumpGraphics).Dispose();
+                    if (screenGraphics != null)
+                        ((IDisposable)screenGraphics).Dispose();
                 }
                 // Replaces the bitmap copied above with the window's own image. This call also
                 // sets activewinrc, so it must run before DrawCur, which uses that origin.
                 if (capwin_flag)
                 {
-                    bumpScreenshot.Dispose();
-                    bumpScreenshot = CaptureActiveWindow();
+                    screenshot.Dispose();
+                    screenshot = CaptureActiveWindow();
                     // The window's range is saved, so a later same-range capture takes it.
                     bak_rc_x = activewinrc.X;
                     bak_rc_y = activewinrc.Y;
                     bak_rc_w = activewinrc.Width;
                     bak_rc_h = activewinrc.Height;
                 }
-                if(checkBoxCapCur.Checked)DrawCur(bumpScreenshot);
+                if(checkBoxCapCur.Checked)DrawCur(screenshot);
 
 
                 // A capture wider than the thumbnail width gets a thumbnail link. Otherwise the
                 // full image is linked at its own size through img_w and img_h.
-                if (bumpScreenshot.Width > System.Convert.ToInt32(textBoxImgWidth.Text))
+                if (screenshot.Width > System.Convert.ToInt32(textBoxImgWidth.Text))
                 {
                     create_thumb_flag = true;
                 }
@@ -537,11 +537,11 @@ namespace Screen_Capture
                 // The thumbnail must be made before the HTML is written, because createMiniImage
                 // sets thumb_h, which the img tags use.
                 if (create_thumb_flag) {
-                    this.createMiniImage(bumpScreenshot, filePath); //サムネイル画像の生成
+                    this.createMiniImage(screenshot, filePath); //サムネイル画像の生成
                 }
 
-                img_w = bumpScreenshot.Width;
-                img_h = bumpScreenshot.Height;
+                img_w = screenshot.Width;
+                img_h = screenshot.Height;
                 
 
                 //htmlファイル生成
@@ -556,14 +556,14 @@ namespace Screen_Capture
                 switch (ImgFileFormat)
                 {
                     case "png":
-                        bumpScreenshot.Save(filePath, System.Drawing.Imaging.ImageFormat.Png);
+                        screenshot.Save(filePath, System.Drawing.Imaging.ImageFormat.Png);
                         break;
                     case "jpg":
-                        bumpScreenshot.Save(filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        screenshot.Save(filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
                         break;
                 }
                 // A bitmap that DrawCur put in pictureBox1 stays until the next one replaces it.
-                if (bumpScreenshot != pictureBox1.Image) bumpScreenshot.Dispose();
+                if (screenshot != pictureBox1.Image) screenshot.Dispose();
 
                 toolStripStatusLabel1.Text = "保存完了 - " + cap_count + "枚キャプチャしました";
             }
@@ -716,7 +716,7 @@ namespace Screen_Capture
                 // cap_count advances for every dropped file, including files skipped below.
                 // filePath was built from the value before this increment.
                 cap_count++;
-                temp_str = System.IO.Path.GetFileName(drop_file_name[i]);
+                nowFileName = System.IO.Path.GetFileName(drop_file_name[i]);
                 nowNo = i + 1;
                 allNo = drop_file_name.GetLength(0);
 
@@ -729,9 +729,9 @@ namespace Screen_Capture
                 if (f.Extension == ".png" || f.Extension == ".jpg" || f.Extension == ".PNG" || f.Extension == ".JPG" || f.Extension == ".jpeg" || f.Extension == ".JPEG")
                 {
 
-                    Bitmap bumpScreenshot = new Bitmap(drop_file_name[i]);
+                    Bitmap bmp = new Bitmap(drop_file_name[i]);
 
-                    if (bumpScreenshot.Width > System.Convert.ToInt32(thumb_w)) //画像の幅＞サムネイルの幅なら実行
+                    if (bmp.Width > System.Convert.ToInt32(thumb_w)) //画像の幅＞サムネイルの幅なら実行
                     {
                         create_thumb_flag = true;
                     }
@@ -742,11 +742,11 @@ namespace Screen_Capture
 
                     if (create_thumb_flag)
                     {
-                        this.createMiniImage(bumpScreenshot, filePath); //サムネイル画像の生成
+                        this.createMiniImage(bmp, filePath); //サムネイル画像の生成
                     }
 
-                    img_w = bumpScreenshot.Width;
-                    img_h = bumpScreenshot.Height;
+                    img_w = bmp.Width;
+                    img_h = bmp.Height;
 
 
                     // These read the text boxes and may show a message box, so they run on the UI
@@ -761,13 +761,13 @@ namespace Screen_Capture
                     switch (ImgFileFormat)
                     {
                         case "png":
-                            bumpScreenshot.Save(filePath, System.Drawing.Imaging.ImageFormat.Png);
+                            bmp.Save(filePath, System.Drawing.Imaging.ImageFormat.Png);
                             break;
                         case "jpg":
-                            bumpScreenshot.Save(filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
+                            bmp.Save(filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
                             break;
                     }
-                    bumpScreenshot.Dispose();
+                    bmp.Dispose();
                 }
 
                 // Cancellation is checked only between files, so the current file is finished
@@ -793,10 +793,10 @@ namespace Screen_Capture
             }
             else
             {
-                toolStripStatusLabel1.Text = "[ " + nowNo + " / " + allNo + " ]  " + e.ProgressPercentage + "%完了  画像変換中 - ファイル名 : " + temp_str;
+                toolStripStatusLabel1.Text = "[ " + nowNo + " / " + allNo + " ]  " + e.ProgressPercentage + "%完了  画像変換中 - ファイル名 : " + nowFileName;
 
                 //メッセージ表示
-                bakform.labelMessage.Text = "[ " + nowNo + " / " + allNo + " ]  " + e.ProgressPercentage + "%完了\r\n画像変換中 - ファイル名 : " + temp_str;
+                bakform.labelMessage.Text = "[ " + nowNo + " / " + allNo + " ]  " + e.ProgressPercentage + "%完了\r\n画像変換中 - ファイル名 : " + nowFileName;
             }
             textBoxCapCount.Text = cap_count.ToString();
         }
@@ -1104,8 +1104,8 @@ namespace Screen_Capture
             bool upflag = false;
 
             // GetFiles lists only the top level of htmldir, not subfolders.
-            System.IO.FileInfo[] smallFiles = sDirInfo.GetFiles();
-            foreach (System.IO.FileInfo foundFile in smallFiles)
+            System.IO.FileInfo[] htmlFiles = sDirInfo.GetFiles();
+            foreach (System.IO.FileInfo foundFile in htmlFiles)
             {
                 upflag = true;
                 FileInfo f = new FileInfo(foundFile.Name);
@@ -1122,7 +1122,7 @@ namespace Screen_Capture
                 }
                 if (upflag)
                 {
-                    temp_str = foundFile.Name;
+                    nowFileName = foundFile.Name;
                 }
                 tempprog++;
                 nowNo = tempprog;
@@ -1155,10 +1155,10 @@ namespace Screen_Capture
             }
             else
             {
-                toolStripStatusLabel1.Text = "[ " + nowNo + " / " + allNo + " ]  " + e.ProgressPercentage + "%完了  アップロード中 - ファイル名 : " + temp_str;
+                toolStripStatusLabel1.Text = "[ " + nowNo + " / " + allNo + " ]  " + e.ProgressPercentage + "%完了  アップロード中 - ファイル名 : " + nowFileName;
 
                 //メッセージ表示
-                bakform.labelMessage.Text = "[ " + nowNo + " / " + allNo + " ]  " + e.ProgressPercentage + "%完了\r\nアップロード中 - ファイル名 : " + temp_str;
+                bakform.labelMessage.Text = "[ " + nowNo + " / " + allNo + " ]  " + e.ProgressPercentage + "%完了\r\nアップロード中 - ファイル名 : " + nowFileName;
             }
         
         }
