@@ -3,7 +3,6 @@ using System.Text;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
-using System.Text;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
@@ -85,8 +84,7 @@ namespace Screen_Capture
             IntPtr hdl = GetForegroundWindow();
             
             IntPtr hdc　= GetWindowDC(hdl);
-            RECT rc;
-            rc = new RECT();
+            RECT rc = new RECT();
             GetWindowRect(hdl, ref rc);
 
             // GetWindowDC covers the whole window including the title bar and borders, so it
@@ -224,7 +222,7 @@ namespace Screen_Capture
             // 1920x1080 capture with thumb_w 500 gives 500/1920*1080 = 281.25, which truncates to
             // 281. The field is read later by createHtmlFile and createHtmlFile2 for the height
             // attribute.
-            thumb_h = (int)(((double)thumb_w / (double)src.Width) * src.Height);
+            thumb_h = (int)((double)thumb_w / src.Width * src.Height);
 
             Bitmap bmp = new Bitmap(thumb_w, thumb_h);
             Graphics g = Graphics.FromImage(bmp);
@@ -253,8 +251,7 @@ namespace Screen_Capture
             string imgFileName = System.IO.Path.GetFileName(filePath);
             // This name must match the one createMiniImage saves: the base name plus "-thumb" and
             // the extension. For example, test_0.png gives test_0-thumb.png.
-            string thumbFileName = htmldir+ System.IO.Path.GetFileNameWithoutExtension(filePath) + "-thumb" +"."+ ImgFileFormat;
-            thumbFileName = System.IO.Path.GetFileName(thumbFileName);
+            string thumbFileName = System.IO.Path.GetFileNameWithoutExtension(filePath) + "-thumb" +"."+ ImgFileFormat;
 
 
             // Opened for appending in Shift_JIS, so the header and closing tags come from separate
@@ -290,12 +287,9 @@ namespace Screen_Capture
         {
             //htmlファイル名とimgファイル名を分割
             string imgFileName = System.IO.Path.GetFileName(filePath);
-            string thumbFileName = htmldir + System.IO.Path.GetFileNameWithoutExtension(filePath) + "-thumb" +"."+ ImgFileFormat;
-            thumbFileName = System.IO.Path.GetFileName(thumbFileName);
+            string thumbFileName = System.IO.Path.GetFileNameWithoutExtension(filePath) + "-thumb" +"."+ ImgFileFormat;
 
             //stylesheetファイルをコピー
-            string cssstr = System.IO.Path.GetFileNameWithoutExtension(imgFileName);
-
             try
             {
                 // The source paths are relative to the current directory. If any copy fails, the
@@ -328,8 +322,7 @@ namespace Screen_Capture
                 {
                     ch.addEntry = "<a href=\"" + imgFileName + "\">";
                 }
-                object addentry = ch.addEntry;
-                ch.addEntry = addentry + "<img alt=\"" + imgFileName + "\" src=\"" + thumbFileName + "\" width=\"" + thumb_w + "\" height=\"" + thumb_h + "\" border=\"0\" /></a><br />";
+                ch.addEntry += "<img alt=\"" + imgFileName + "\" src=\"" + thumbFileName + "\" width=\"" + thumb_w + "\" height=\"" + thumb_h + "\" border=\"0\" /></a><br />";
             }
             else
             {
@@ -364,8 +357,8 @@ namespace Screen_Capture
 
             //マウスの現在位置を取得
             Point p =Cursor.Position;
-            cur.X = System.Convert.ToInt32(p.X);
-            cur.Y = System.Convert.ToInt32(Cursor.Position.Y);
+            cur.X = p.X;
+            cur.Y = p.Y;
 
             if (comboBox1.SelectedItem.ToString() == "アクティブなウインドウ") {
                 // Converts the screen position to bitmap coordinates by subtracting the window
@@ -392,7 +385,6 @@ namespace Screen_Capture
             cur.Y -= 10;
             System.Windows.Forms.Cursors.Arrow.Draw(g, cur);
             g.Dispose();
-            bmp = (Bitmap)pictureBox1.Image;
         }
 
         private void ScreenCapture()
@@ -427,8 +419,8 @@ namespace Screen_Capture
                     capcur_flag = true;
                     if (cur_capture_count == 0)
                     {
-                        cur_x = System.Convert.ToInt32(Cursor.Position.X);
-                        cur_y = System.Convert.ToInt32(Cursor.Position.Y);
+                        cur_x = Cursor.Position.X;
+                        cur_y = Cursor.Position.Y;
                         cur_capture_count++;
                         // Nothing is captured yet, so the saved range stays the last capture's.
                         captureBounds = new Rectangle(bak_rc_x, bak_rc_y, bak_rc_w, bak_rc_h);
@@ -438,8 +430,8 @@ namespace Screen_Capture
                     }
                     else
                     {
-                        cur_x2 = System.Convert.ToInt32(Cursor.Position.X);
-                        cur_y2 = System.Convert.ToInt32(Cursor.Position.Y);
+                        cur_x2 = Cursor.Position.X;
+                        cur_y2 = Cursor.Position.Y;
                         // A zero width or height is rejected, and the count is reset so the next
                         // press starts a new first corner.
                         if (cur_x2 == cur_x || cur_y2 == cur_y)
@@ -467,8 +459,8 @@ namespace Screen_Capture
                 default:
                     Point p = Cursor.Position;
 
-                    captureBounds.X = System.Convert.ToInt32(p.X);
-                    captureBounds.Y = System.Convert.ToInt32(Cursor.Position.Y);
+                    captureBounds.X = p.X;
+                    captureBounds.Y = p.Y;
                     captureBounds.Width = System.Convert.ToInt32(textBoxCurImgW.Text);
                     captureBounds.Height = System.Convert.ToInt32(textBoxCurImgH.Text);
                     break;
@@ -497,16 +489,10 @@ namespace Screen_Capture
                 // A width or height of zero or less makes the Bitmap constructor throw.
                 Bitmap screenshot = new Bitmap(captureBounds.Width, captureBounds.Height,
                     System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-                Graphics screenGraphics = Graphics.FromImage(screenshot);
-                try
+                using (Graphics screenGraphics = Graphics.FromImage(screenshot))
                 {
                     screenGraphics.CopyFromScreen(captureBounds.X, captureBounds.Y,
                         0, 0, captureBounds.Size, CopyPixelOperation.SourceCopy);
-                }
-                finally
-                {
-                    if (screenGraphics != null)
-                        ((IDisposable)screenGraphics).Dispose();
                 }
                 // Replaces the bitmap copied above with the window's own image. This call also
                 // sets activewinrc, so it must run before DrawCur, which uses that origin.
@@ -721,7 +707,7 @@ namespace Screen_Capture
                 allNo = drop_file_name.GetLength(0);
 
                 // The percentage counts finished files. For example, the 3rd of 4 files gives 75.
-                backgroundWorker2.ReportProgress((int)(((double)(i+1) / (double)drop_file_name.GetLength(0)) * (double)100));
+                backgroundWorker2.ReportProgress((int)((double)(i+1) / drop_file_name.GetLength(0) * 100));
 
                 FileInfo f = new FileInfo(drop_file_name[i]);
 
@@ -731,7 +717,7 @@ namespace Screen_Capture
 
                     Bitmap bmp = new Bitmap(drop_file_name[i]);
 
-                    if (bmp.Width > System.Convert.ToInt32(thumb_w)) //画像の幅＞サムネイルの幅なら実行
+                    if (bmp.Width > thumb_w) //画像の幅＞サムネイルの幅なら実行
                     {
                         create_thumb_flag = true;
                     }
@@ -1107,12 +1093,9 @@ namespace Screen_Capture
             System.IO.FileInfo[] htmlFiles = sDirInfo.GetFiles();
             foreach (System.IO.FileInfo foundFile in htmlFiles)
             {
-                upflag = true;
-                FileInfo f = new FileInfo(foundFile.Name);
-
                 // Only lower-case .png and .jpg files are uploaded. Other files still count toward
                 // the progress.
-                if (f.Extension == ".png" || f.Extension == ".jpg")
+                if (foundFile.Extension == ".png" || foundFile.Extension == ".jpg")
                 {
                     upflag = true;
                 }
@@ -1129,7 +1112,7 @@ namespace Screen_Capture
                 allNo = sDirInfo.GetFiles().GetLength(0);
                 // The percentage is taken over every file in htmldir. For example, the 2nd of 5
                 // files gives 40.
-                backgroundWorker1.ReportProgress((int)(((double)tempprog / (double)sDirInfo.GetFiles().GetLength(0)) * (double)100));
+                backgroundWorker1.ReportProgress((int)((double)tempprog / sDirInfo.GetFiles().GetLength(0) * 100));
 
                 if (upflag)
                 {
