@@ -162,10 +162,10 @@ namespace Screen_Capture
         /// <summary>
         /// Virtual-key codes for F1 to F4, matching Hotkeystr1 to Hotkeystr4 below.
         /// </summary>
-        private int Hotkey1 = 0x70;
-        private int Hotkey2 = 0x71;
-        private int Hotkey3 = 0x72;
-        private int Hotkey4 = 0x73;
+        private int Hotkey1 = (int)Keys.F1;
+        private int Hotkey2 = (int)Keys.F2;
+        private int Hotkey3 = (int)Keys.F3;
+        private int Hotkey4 = (int)Keys.F4;
 
         private string Hotkeystr1 = "F1";
         private string Hotkeystr2 = "F2";
